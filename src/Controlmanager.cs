@@ -16,7 +16,7 @@ public class Controlmanager : MonoBehaviour
     public GameObject resume;
     public GameObject loding;
     /// <summary>
-    /// Set true by Next and false by Home, so it records which of the two was pressed last.
+    /// Set true by Next, and false by Home and by the level list's Back.
     /// </summary>
     public static bool r;
     // Use this for initialization
@@ -38,12 +38,13 @@ public class Controlmanager : MonoBehaviour
         Application.OpenURL("https://play.google.com.YOUR_APP_ID.");
     }
     /// <summary>
-    /// This mutes the audio and hands pausing to the Android activity, leaving Time.timeScale as it
-    /// is.
+    /// Stops scaled time, mutes the audio, shows the pause panel and tells the Android activity.
     /// </summary>
     public void Pause()
     {
+        Time.timeScale = 0;
         AudioListener.volume = 0;
+        Pausepanel.SetActive(true);
         // The using blocks release the Java references to UnityPlayer and the current activity
         // after each call.
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))

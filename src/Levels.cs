@@ -287,6 +287,7 @@ public class Levels : MonoBehaviour
     /// </summary>
     public void Back()
     {
+        Controlmanager.r = false;
         home.SetActive(true);
         levelspanel.SetActive(false);
     }

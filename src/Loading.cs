@@ -26,8 +26,8 @@ public class Loading : MonoBehaviour
     
     void Update()
     {
-        // This runs every frame, so while Controlmanager.r stays true the home panel is hidden
-        // again straight after anything shows it.
+        // This runs every frame, so while Controlmanager.r stays true (after Next in a level) the
+        // level list stays up and home stays hidden; Levels.Back and Home in a level clear it.
         if(Controlmanager.r==true)
         {
             home.SetActive(false);
@@ -76,13 +76,13 @@ public class Loading : MonoBehaviour
     }
     public void more()
     {
-       
+        Application.OpenURL("https://play.google.com/store/apps/developer?id=YOUR_DEVELOPER_ID");
 
 
 
 }
     public void rateus()
     {
-
+        Application.OpenURL("https://play.google.com.YOUR_APP_ID.");
     }
 }
