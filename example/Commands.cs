@@ -86,9 +86,10 @@ public static class Commands
         {
             return;
         }
-        foreach (var obj in new[] { a, b }.Where(o => o.GetComponent<Collider>() == null))
+        var bare = new[] { a, b }.FirstOrDefault(o => o.GetComponent<Collider>() == null);
+        if (bare != null)
         {
-            Console.WriteLine("error: " + obj.name + " has no Collider");
+            Console.WriteLine("error: " + bare.name + " has no Collider");
             return;
         }
         var trigger = message.StartsWith("OnTrigger");

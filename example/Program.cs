@@ -33,7 +33,7 @@ public static class Program
         }
     }
 
-    static (bool, bool, string) State(GameObject obj)
+    static (bool active, bool textShown, string text) State(GameObject obj)
     {
         var text = obj.GetComponent<Text>();
         return (obj.activeSelf, text != null && text.enabled, text?.text);
@@ -62,17 +62,17 @@ public static class Program
         {
             seen.TryGetValue(obj, out var was);
             var now = State(obj);
-            if (now.Item1 != was.active)
+            if (now.active != was.active)
             {
-                Console.WriteLine((now.Item1 ? "+ " : "- ") + obj.name);
+                Console.WriteLine((now.active ? "+ " : "- ") + obj.name);
             }
-            if (now.Item2 != was.textShown)
+            if (now.textShown != was.textShown)
             {
-                Console.WriteLine((now.Item2 ? "+ " : "- ") + obj.name);
+                Console.WriteLine((now.textShown ? "+ " : "- ") + obj.name);
             }
-            if (now.Item3 != was.text)
+            if (now.text != was.text)
             {
-                Console.WriteLine(obj.name + " = " + now.Item3);
+                Console.WriteLine(obj.name + " = " + now.text);
             }
         }
         Snapshot();
