@@ -32,15 +32,9 @@ namespace UnityEngine
             {
                 Engine.Schedule(null, t, () => Destroy(obj));
             }
-            else if (obj is GameObject go)
+            else
             {
-                go.Remove();
-            }
-            else if (obj is Component component && obj)
-            {
-                component.destroyed = true;
-                component.gameObject.components.Remove(component);
-                Engine.Purge();
+                (obj as GameObject)?.Remove();
             }
         }
 
