@@ -91,8 +91,7 @@ namespace UnityEngine
 
         public static int GetInt(string key)
         {
-            int value;
-            return values.TryGetValue(key, out var text) && int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+            return values.TryGetValue(key, out var text) && int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : 0;
         }
 
         public static string GetString(string key)
