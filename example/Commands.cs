@@ -58,7 +58,8 @@ public static class Commands
     }
 
     /// <summary>
-    /// A UI button: calls the public method on the object's scripts. Only a shown object can be clicked.
+    /// A UI button: calls the public method on the object's scripts. Only a shown object can be clicked,
+    /// and a level only through a level button that UIManager made interactable.
     /// </summary>
     static void Click(string name, string method)
     {
@@ -70,6 +71,12 @@ public static class Commands
         if (!obj.GetComponents<MonoBehaviour>().Any(s => s.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes) != null))
         {
             Console.WriteLine("error: " + name + " has no public method " + method);
+            return;
+        }
+        var button = name == "Levels" && method.StartsWith("level") ? Engine.Objects.FirstOrDefault(o => o.name == "levelButtons" + method.Substring(5)) : null;
+        if (button != null && !button.GetComponent<Button>().interactable)
+        {
+            Console.WriteLine("error: " + button.name + " is locked");
             return;
         }
         obj.SendMessage(method);

@@ -143,6 +143,10 @@ public class MenuTests : SceneTest
     [Fact]
     public void LevelListUnlocksSavedLevels()
     {
+        Load("Main");
+        Do("click Levels level3");
+        Assert.Contains("error: levelButtons3 is locked", Printed);
+        Assert.False(Shown("load"));
         PlayerPrefs.SetString("level3", "unlocked");
         Load("Main");
         Assert.Equal("unlocked", PlayerPrefs.GetString("level1"));
@@ -152,11 +156,14 @@ public class MenuTests : SceneTest
             Assert.Equal(open, Get<Button>("levelButtons" + n).interactable);
             Assert.Equal(!open, Shown("lckedImage" + n));
         }
+        Do("click Levels level3");
+        Assert.True(Shown("load"));
     }
 
     [Fact]
     public void ChoosingALevelLoadsGameplayAfterTwoAndAHalfSeconds()
     {
+        PlayerPrefs.SetString("level7", "unlocked");
         Load("Main");
         Time.timeScale = 0;
         Do("click Levels level7");
