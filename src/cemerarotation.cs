@@ -11,8 +11,7 @@ public class cemerarotation : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Only the z step is scaled by deltaTime. At 60 fps, x and y turn 42 degrees per second
-        // while z turns 0.7.
-        transform.Rotate(0.7f, 0.7f, 0.7f * Time.deltaTime);
+        // Each axis turns 0.7 degrees per second, whatever the frame rate.
+        transform.Rotate(0.7f * Time.deltaTime, 0.7f * Time.deltaTime, 0.7f * Time.deltaTime);
     }
 }

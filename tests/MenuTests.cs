@@ -194,5 +194,10 @@ public class MenuTests : SceneTest
         Assert.NotEqual(before.ToString(), after.ToString());
         Engine.Frame();
         Assert.NotEqual(after.ToString(), Obj("cemerarotation").transform.eulerAngles.ToString());
+        Do("wait 1");
+        var turned = Obj("cemerarotation").transform.eulerAngles - before;
+        Assert.InRange(turned.x, 0.65f, 0.75f);
+        Assert.InRange(turned.y, 0.65f, 0.75f);
+        Assert.InRange(turned.z, 0.65f, 0.75f);
     }
 }
