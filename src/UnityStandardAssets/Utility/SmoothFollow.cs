@@ -40,7 +40,6 @@ namespace UnityStandardAssets.Utility
             // Replaces the serialized target every frame with the object tagged "car"; the scene
             // needs one, or .transform on the null result throws.
             target = GameObject.FindGameObjectWithTag("car").transform;
-            target = target.transform;
         }
 
         // Update is called once per frame
